@@ -1,4 +1,5 @@
 using AlibabaApp.Model;
+using AlibabaRankApp.Model;
 using System;
 using System.Text.RegularExpressions;
 
@@ -13,7 +14,7 @@ namespace AlibabaApp.Bll
             try
             {
                 String url = "http://hz-productposting.alibaba.com/product/ranksearch/rankSearch.htm";
-                string postData = String.Format("_csrf_token_={0}&queryString={1}", GlobalBLL.LoginCookie.CsrfTOKEN, keyword);
+                string postData = String.Format("_csrf_token_={0}&queryString={1}", GlobalBLL.LoginCookie.CToken, keyword);
                 String referer = "http://hz-productposting.alibaba.com/product/ranksearch/rankSearch.htm";
 
                 ret = WebBLL.GetPostHTML(url, HttpAcceptEnum.Html, postData, referer);

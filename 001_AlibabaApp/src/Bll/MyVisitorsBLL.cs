@@ -1,4 +1,5 @@
 using AlibabaApp.Model;
+using AlibabaRankApp.Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;

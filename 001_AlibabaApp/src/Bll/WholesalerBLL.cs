@@ -1,5 +1,6 @@
 using AlibabaApp.Model;
 using AlibabaApp.Model.Wholesaler;
+using AlibabaRankApp.Model;
 using OfficeOpenXml;
 using System;
 using System.Collections.Generic;
@@ -56,6 +57,7 @@ namespace AlibabaApp.Bll
                 ExcelWorksheet worksheet = null;
 
                 package = new ExcelPackage(new FileInfo(this.ExcelFilePath), true);
+                package.Compatibility.IsWorksheets1Based = true;
                 workbook = package.Workbook;
                 worksheet = workbook.Worksheets[1];
                 int addRowCount = 0;

@@ -88,6 +88,7 @@ namespace AlibabaRankApp.BLL
                 ExcelWorksheet excelWorksheet = null;
 
                 excelPackage = new ExcelPackage(new FileInfo(ExcelFilePath), true);
+                excelPackage.Compatibility.IsWorksheets1Based = true;
                 excelWorkbook = excelPackage.Workbook;
                 excelWorksheet = excelWorkbook.Worksheets[1];
 
@@ -188,6 +189,7 @@ namespace AlibabaRankApp.BLL
                 ExcelWorksheet excelWorksheet = null;
 
                 excelPackage = new ExcelPackage(new FileInfo(ExcelFilePath), true);
+                excelPackage.Compatibility.IsWorksheets1Based = true;
                 excelWorkbook = excelPackage.Workbook;
                 excelWorksheet = excelWorkbook.Worksheets[1];
 
@@ -274,6 +276,7 @@ namespace AlibabaRankApp.BLL
                 ExcelWorksheet excelWorksheet = null;
 
                 excelPackage = new ExcelPackage(new FileInfo(ExcelFilePath), true);
+                excelPackage.Compatibility.IsWorksheets1Based = true;
                 excelWorkbook = excelPackage.Workbook;
                 excelWorksheet = excelWorkbook.Worksheets[1];
 
@@ -331,6 +334,7 @@ namespace AlibabaRankApp.BLL
                 ExcelWorksheet excelWorksheet = null;
 
                 excelPackage = new ExcelPackage(new FileInfo(ExcelFilePath), true);
+                excelPackage.Compatibility.IsWorksheets1Based = true;
                 excelWorkbook = excelPackage.Workbook;
                 excelWorksheet = excelWorkbook.Worksheets[1];
                 // Only the row recorded in the model is written. The rank is stored as text, for
