@@ -1,4 +1,11 @@
+using AlibabaApp.Bll;
+using AlibabaApp.Model;
+using AlibabaRankApp.BLL;
+using AlibabaRankApp.Model;
+using AlibabaRankApp.Model.AlibabaRank;
 using System;
+using System.Collections.Generic;
+using AlibabaRankModel = AlibabaRankApp.Model.AlibabaRank.AlibabaRankModel;
 
 namespace AlibabaApp
 {
@@ -12,6 +19,8 @@ namespace AlibabaApp
             string command = args.Length > 0 ? args[0] : "";
             switch (command)
             {
+                case "rank":
+                    return Rank(args);
                 default:
                     PrintUsage();
                     return 1;
@@ -21,6 +30,116 @@ namespace AlibabaApp
         private static void PrintUsage()
         {
             Console.WriteLine("用法: AlibabaApp <命令> [参数]");
+            Console.WriteLine("  rank <workbook.xlsx>                        填写关键词表的排名列（全站或橱窗模式）");
+        }
+
+        /// <summary>
+        /// 逐行读取关键词表，搜索后写回排名
+        /// </summary>
+        private static int Rank(string[] args)
+        {
+            if (args.Length < 2)
+            {
+                PrintUsage();
+                return 1;
+            }
+            AlibabaRankBLL bll = new AlibabaRankBLL(args[1]);
+            ExecResult result = bll.ReadExcelHeaders();
+            if (result.State == ExecState.Success && bll.RankMode == RankMode.Feature)
+            {
+                result = bll.ReadAll();
+            }
+            if (result.State != ExecState.Success)
+            {
+                Console.WriteLine(result.Message);
+                return 1;
+            }
+            int tries = 0;
+            while (true)
+            {
+                result = bll.ReadItem();
+                if (result.State != ExecState.Success)
+                {
+                    Console.WriteLine(result.Message);
+                    return 1;
+                }
+                if (result.Code == "END_DATA")
+                {
+                    return 0;
+                }
+                AlibabaRankModel row = (AlibabaRankModel)result.ReturnValue;
+                if (row.Rank != "/")
+                {
+                    result = SearchRank(bll, row);
+                    if (result.State != ExecState.Success)
+                    {
+                        tries++;
+                        if (tries < 3)
+                        {
+                            bll.RollbackItem();
+                            continue;
+                        }
+                        Console.WriteLine("{0}\t{1}\t{2}", row.Position, row.Keyword, result.Message);
+                        return 1;
+                    }
+                }
+                tries = 0;
+                result = bll.SaveItem(row);
+                if (result.State != ExecState.Success)
+                {
+                    Console.WriteLine(result.Message);
+                    return 1;
+                }
+                Console.WriteLine("{0}\t{1}\t{2}", row.Position, row.Keyword, row.Rank);
+            }
+        }
+
+        /// <summary>
+        /// 按页搜索关键词，找到该店铺的第一个产品即为排名；找不到时排名为"/"
+        /// </summary>
+        private static ExecResult SearchRank(AlibabaRankBLL bll, AlibabaRankModel row)
+        {
+            int pageCount = 1;
+            for (int page = 1; page <= pageCount; page++)
+            {
+                string url = page == 1 ? AlibabaRankBLL.GetURL_Search(row.Keyword) : AlibabaRankBLL.GetURL_PageSearch(row.Keyword, page);
+                ExecResult result = WebBLL.GetHTML(url, HttpAcceptEnum.Html);
+                if (result.State != ExecState.Success)
+                {
+                    return result;
+                }
+                string html = (string)result.ReturnValue;
+                if (page == 1)
+                {
+                    result = AlibabaRankBLL.GetPageCount(html);
+                    if (result.State != ExecState.Success)
+                    {
+                        return result;
+                    }
+                    pageCount = (int)result.ReturnValue;
+                }
+                result = AlibabaRankBLL.GetProductItemList(html);
+                if (result.State != ExecState.Success)
+                {
+                    break;
+                }
+                List<ProductItem> items = (List<ProductItem>)result.ReturnValue;
+                int index = items.FindIndex(i => string.Equals(i.Domain, row.Domain, StringComparison.OrdinalIgnoreCase));
+                if (index >= 0)
+                {
+                    ProductItem item = items[index];
+                    row.Rank = ((page - 1) * AlibabaRankBLL.PageSize + index + 1).ToString();
+                    if (bll.RankMode == RankMode.Feature)
+                    {
+                        row.ActualTitle = item.Title;
+                        row.IsSameTitle = item.Title == row.Title ? "是" : "否";
+                        row.IsFeature = bll.FeatureCompareList.Exists(f => string.Equals(f.Domain, item.Domain, StringComparison.OrdinalIgnoreCase) && f.Title == item.Title) ? "是" : "否";
+                    }
+                    return result;
+                }
+            }
+            row.Rank = "/";
+            return new ExecResult().SetValue(ExecState.Success, "", "", "", "");
         }
     }
 }

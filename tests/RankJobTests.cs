@@ -1,0 +1,85 @@
+using System.Collections.Generic;
+using System.IO;
+using Xunit;
+
+namespace AlibabaApp.Tests
+{
+    public class RankJobTests
+    {
+        /// <summary>
+        /// "zeta lamp" matches 41 products: alpha's is 2nd, beta's 41st (page 2). "zeta torch" finds
+        /// gamma's One first, then its Two and Three.
+        /// </summary>
+        public static IEnumerable<string> Catalog()
+        {
+            yield return "filler\t1\tZeta Lamp 1\t\t";
+            yield return "alpha\t2\tZeta Lamp Alpha\t\t";
+            for (int i = 3; i <= 40; i++)
+            {
+                yield return "filler\t" + i + "\tZeta Lamp " + i + "\t\t";
+            }
+            yield return "beta\t41\tZeta Lamp Beta\t\t";
+            yield return "filler\t42\tZeta Torch Filler\t\t";
+            yield return "gamma\t43\tZeta Torch Gamma One\t\t";
+            yield return "gamma\t44\tZeta Torch Gamma Two\t\t";
+            yield return "gamma\t45\tZeta Torch Gamma Three\t\t";
+        }
+
+        [Fact]
+        public void RankFillsWholeSiteRanks()
+        {
+            Site.Start();
+            string path = Workbooks.Write(
+                new object[] { "域名", "产品标题", "关键词", "排名" },
+                new object[] { "alpha.en.alibaba.com", "Zeta Lamp Alpha", "zeta lamp" },
+                new object[] { null, null, "zeta alpha" },
+                new object[] { "beta.en.alibaba.com", "Zeta Lamp Beta", "zeta lamp" },
+                new object[] { "nomatch.en.alibaba.com", "Nothing", "zeta lamp" },
+                new object[] { "beta.en.alibaba.com", "Zeta Lamp Beta", "/" },
+                new object[] { "beta.en.alibaba.com", "Zeta Lamp Beta", "zeta lamp", "9" });
+
+            Assert.Equal(0, Program.Main(new[] { "rank", path }));
+
+            Assert.Equal("2", Workbooks.Cell(path, 2, 4));
+            Assert.Equal("1", Workbooks.Cell(path, 3, 4));
+            Assert.Equal("41", Workbooks.Cell(path, 4, 4));
+            Assert.Equal("/", Workbooks.Cell(path, 5, 4));
+            Assert.Equal("/", Workbooks.Cell(path, 6, 4));
+            Assert.Equal("9", Workbooks.Cell(path, 7, 4));
+        }
+
+        [Fact]
+        public void RankFillsShowcaseColumns()
+        {
+            Site.Start();
+            string path = Workbooks.Write(
+                new object[] { "域名", "产品标题", "关键词", "排名", "实际标题", "是否橱窗产品", "标题是否一致" },
+                new object[] { "gamma.en.alibaba.com", "Zeta Torch Gamma Two", "zeta torch" },
+                new object[] { "gamma.en.alibaba.com", "Zeta Torch Gamma One", "gamma one" },
+                new object[] { "gamma.en.alibaba.com", "Zeta Torch Gamma One", "gamma three" });
+
+            Assert.Equal(0, Program.Main(new[] { "rank", path }));
+
+            Assert.Equal(new[] { "2", "Zeta Torch Gamma One", "是", "否" }, Row(path, 2));
+            Assert.Equal(new[] { "1", "Zeta Torch Gamma One", "是", "是" }, Row(path, 3));
+            Assert.Equal(new[] { "1", "Zeta Torch Gamma Three", "否", "否" }, Row(path, 4));
+        }
+
+        [Fact]
+        public void RankRefusesWorkbookWithoutRankColumn()
+        {
+            string path = Workbooks.Write(
+                new object[] { "域名", "产品标题", "关键词" },
+                new object[] { "alpha.en.alibaba.com", "Zeta Lamp Alpha", "zeta lamp" });
+            byte[] before = File.ReadAllBytes(path);
+
+            Assert.Equal(1, Program.Main(new[] { "rank", path }));
+            Assert.Equal(before, File.ReadAllBytes(path));
+        }
+
+        private static string[] Row(string path, int row)
+        {
+            return new[] { Workbooks.Cell(path, row, 4), Workbooks.Cell(path, row, 5), Workbooks.Cell(path, row, 6), Workbooks.Cell(path, row, 7) };
+        }
+    }
+}
