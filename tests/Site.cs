@@ -27,6 +27,7 @@ namespace AlibabaApp.Tests
             }
             List<string> catalog = new List<string>();
             catalog.AddRange(RankJobTests.Catalog());
+            catalog.AddRange(InSiteRankJobTests.Catalog());
             string path = Path.Combine(Path.GetDirectoryName(Workbooks.NewPath()), "catalog.tsv");
             File.WriteAllLines(path, catalog);
 

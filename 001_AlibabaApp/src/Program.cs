@@ -21,6 +21,8 @@ namespace AlibabaApp
             {
                 case "rank":
                     return Rank(args);
+                case "insiterank":
+                    return InSiteRank(args);
                 default:
                     PrintUsage();
                     return 1;
@@ -31,6 +33,7 @@ namespace AlibabaApp
         {
             Console.WriteLine("用法: AlibabaApp <命令> [参数]");
             Console.WriteLine("  rank <workbook.xlsx>                        填写关键词表的排名列（全站或橱窗模式）");
+            Console.WriteLine("  insiterank <cookie> <csrf token> <keyword>…  查询已登录卖家的关键词排名");
         }
 
         /// <summary>
@@ -92,6 +95,35 @@ namespace AlibabaApp
                 }
                 Console.WriteLine("{0}\t{1}\t{2}", row.Position, row.Keyword, row.Rank);
             }
+        }
+
+        /// <summary>
+        /// 用浏览器登录后的Cookie和CSRF令牌查询每个关键词的站内排名
+        /// </summary>
+        private static int InSiteRank(string[] args)
+        {
+            if (args.Length < 4)
+            {
+                PrintUsage();
+                return 1;
+            }
+            GlobalBLL.LoginCookie = new LoginCookieModel { CookieString = args[1], CToken = args[2] };
+            int exitCode = 0;
+            for (int i = 3; i < args.Length; i++)
+            {
+                ExecResult result = InSiteRankBLL.GetRank(args[i]);
+                if (result.State == ExecState.Success)
+                {
+                    InSiteRankModel model = (InSiteRankModel)result.ReturnValue;
+                    Console.WriteLine("{0}\t{1}\t{2}", args[i], model.Rank, model.RankTitle);
+                }
+                else
+                {
+                    Console.WriteLine("{0}\t{1}", args[i], result.Message);
+                    exitCode = 1;
+                }
+            }
+            return exitCode;
         }
 
         /// <summary>
