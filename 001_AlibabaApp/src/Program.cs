@@ -5,6 +5,8 @@ using AlibabaRankApp.Model;
 using AlibabaRankApp.Model.AlibabaRank;
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Text;
 using AlibabaRankModel = AlibabaRankApp.Model.AlibabaRank.AlibabaRankModel;
 
 namespace AlibabaApp
@@ -23,6 +25,8 @@ namespace AlibabaApp
                     return Rank(args);
                 case "insiterank":
                     return InSiteRank(args);
+                case "visitors":
+                    return Visitors(args);
                 default:
                     PrintUsage();
                     return 1;
@@ -34,6 +38,7 @@ namespace AlibabaApp
             Console.WriteLine("用法: AlibabaApp <命令> [参数]");
             Console.WriteLine("  rank <workbook.xlsx>                        填写关键词表的排名列（全站或橱窗模式）");
             Console.WriteLine("  insiterank <cookie> <csrf token> <keyword>…  查询已登录卖家的关键词排名");
+            Console.WriteLine("  visitors <page.html>…                       读取保存的\"我的访客\"页面的页码和搜索词");
         }
 
         /// <summary>
@@ -121,6 +126,44 @@ namespace AlibabaApp
                 {
                     Console.WriteLine("{0}\t{1}", args[i], result.Message);
                     exitCode = 1;
+                }
+            }
+            return exitCode;
+        }
+
+        /// <summary>
+        /// 读取浏览器保存的"我的访客"页面：页码和访客的搜索词
+        /// </summary>
+        private static int Visitors(string[] args)
+        {
+            if (args.Length < 2)
+            {
+                PrintUsage();
+                return 1;
+            }
+            int exitCode = 0;
+            for (int i = 1; i < args.Length; i++)
+            {
+                string html = File.ReadAllText(args[i], Encoding.UTF8);
+                PageInfo pageInfo;
+                ExecResult result = MyVisitorsBLL.GetPageInfo(html, out pageInfo);
+                if (result.State != ExecState.Success)
+                {
+                    Console.WriteLine("{0}\t{1}", args[i], result.Message);
+                    exitCode = 1;
+                    continue;
+                }
+                Console.WriteLine("{0}\t{1}/{2}", args[i], pageInfo.PageIndex, pageInfo.PageCount);
+                List<MyVisitorsData> list;
+                result = MyVisitorsBLL.GetData(html, out list);
+                if (result.State != ExecState.Success)
+                {
+                    Console.WriteLine(result.Message);
+                    continue;
+                }
+                foreach (MyVisitorsData data in list)
+                {
+                    Console.WriteLine(data.searchword);
                 }
             }
             return exitCode;
