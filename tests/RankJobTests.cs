@@ -60,9 +60,9 @@ namespace AlibabaApp.Tests
 
             Assert.Equal(0, Program.Main(new[] { "rank", path }));
 
-            Assert.Equal(new[] { "2", "Zeta Torch Gamma One", "是", "否" }, Row(path, 2));
-            Assert.Equal(new[] { "1", "Zeta Torch Gamma One", "是", "是" }, Row(path, 3));
-            Assert.Equal(new[] { "1", "Zeta Torch Gamma Three", "否", "否" }, Row(path, 4));
+            Assert.Equal(new[] { "2", "Zeta Torch Gamma One", "是", "否" }, Workbooks.Row(path, 2, 4, 7));
+            Assert.Equal(new[] { "1", "Zeta Torch Gamma One", "是", "是" }, Workbooks.Row(path, 3, 4, 7));
+            Assert.Equal(new[] { "1", "Zeta Torch Gamma Three", "否", "否" }, Workbooks.Row(path, 4, 4, 7));
         }
 
         [Fact]
@@ -75,11 +75,6 @@ namespace AlibabaApp.Tests
 
             Assert.Equal(1, Program.Main(new[] { "rank", path }));
             Assert.Equal(before, File.ReadAllBytes(path));
-        }
-
-        private static string[] Row(string path, int row)
-        {
-            return new[] { Workbooks.Cell(path, row, 4), Workbooks.Cell(path, row, 5), Workbooks.Cell(path, row, 6), Workbooks.Cell(path, row, 7) };
         }
     }
 }

@@ -28,6 +28,7 @@ namespace AlibabaApp.Tests
             List<string> catalog = new List<string>();
             catalog.AddRange(RankJobTests.Catalog());
             catalog.AddRange(InSiteRankJobTests.Catalog());
+            catalog.AddRange(WholesalerJobTests.Catalog());
             string path = Path.Combine(Path.GetDirectoryName(Workbooks.NewPath()), "catalog.tsv");
             File.WriteAllLines(path, catalog);
 

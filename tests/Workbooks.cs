@@ -44,5 +44,18 @@ namespace AlibabaApp.Tests
                 return value == null ? null : value.ToString();
             }
         }
+
+        /// <summary>
+        /// The texts of the cells of one row from column first to column last.
+        /// </summary>
+        public static string[] Row(string path, int row, int first, int last)
+        {
+            string[] cells = new string[last - first + 1];
+            for (int col = first; col <= last; col++)
+            {
+                cells[col - first] = Cell(path, row, col);
+            }
+            return cells;
+        }
     }
 }

@@ -1,11 +1,14 @@
 using AlibabaApp.Bll;
 using AlibabaApp.Model;
+using AlibabaApp.Model.Wholesaler;
 using AlibabaRankApp.BLL;
 using AlibabaRankApp.Model;
 using AlibabaRankApp.Model.AlibabaRank;
+using OfficeOpenXml;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using AlibabaRankModel = AlibabaRankApp.Model.AlibabaRank.AlibabaRankModel;
 
@@ -27,6 +30,8 @@ namespace AlibabaApp
                     return InSiteRank(args);
                 case "visitors":
                     return Visitors(args);
+                case "wholesaler":
+                    return Wholesaler(args);
                 default:
                     PrintUsage();
                     return 1;
@@ -39,6 +44,7 @@ namespace AlibabaApp
             Console.WriteLine("  rank <workbook.xlsx>                        填写关键词表的排名列（全站或橱窗模式）");
             Console.WriteLine("  insiterank <cookie> <csrf token> <keyword>…  查询已登录卖家的关键词排名");
             Console.WriteLine("  visitors <page.html>…                       读取保存的\"我的访客\"页面的页码和搜索词");
+            Console.WriteLine("  wholesaler <workbook.xlsx> <shop host>…     导出店铺批发产品及其关键词");
         }
 
         /// <summary>
@@ -164,6 +170,83 @@ namespace AlibabaApp
                 foreach (MyVisitorsData data in list)
                 {
                     Console.WriteLine(data.searchword);
+                }
+            }
+            return exitCode;
+        }
+
+        /// <summary>
+        /// 逐个店铺、逐页、逐个产品导出批发产品和关键词到Excel
+        /// </summary>
+        private static int Wholesaler(string[] args)
+        {
+            if (args.Length < 3)
+            {
+                PrintUsage();
+                return 1;
+            }
+            WholesalerBLL bll = new WholesalerBLL(args[1], args.Skip(2).ToList());
+            if (!File.Exists(args[1]))
+            {
+                using (ExcelPackage package = new ExcelPackage())
+                {
+                    ExcelWorksheet sheet = package.Workbook.Worksheets.Add("Sheet1");
+                    sheet.Cells[1, bll.HeaderPosition.Domain].Value = "域名";
+                    sheet.Cells[1, bll.HeaderPosition.ProductLink].Value = "产品链接";
+                    sheet.Cells[1, bll.HeaderPosition.ProductTitle].Value = "产品标题";
+                    sheet.Cells[1, bll.HeaderPosition.ModelNumber].Value = "型号";
+                    sheet.Cells[1, bll.HeaderPosition.Keyword].Value = "关键词";
+                    package.SaveAs(new FileInfo(args[1]));
+                }
+            }
+            int exitCode = 0;
+            for (bll.DomainIndex = 0; bll.DomainIndex < bll.DomainList.Count; bll.DomainIndex++)
+            {
+                string host = bll.DomainList[bll.DomainIndex];
+                bll.PageCount = 0;
+                for (bll.PageIndex = 1; bll.PageIndex == 1 || bll.PageIndex <= bll.PageCount; bll.PageIndex++)
+                {
+                    string url = "http://" + WholesalerBLL.GetURL_WholesalerPage(host, bll.PageIndex);
+                    ExecResult result = WebBLL.GetHTML(url, HttpAcceptEnum.Html);
+                    string html = (string)result.ReturnValue;
+                    if (result.State == ExecState.Success && bll.PageIndex == 1)
+                    {
+                        result = WholesalerBLL.GetPageCount(html);
+                        bll.PageCount = result.State == ExecState.Success ? (int)result.ReturnValue : 0;
+                    }
+                    if (result.State == ExecState.Success)
+                    {
+                        result = WholesalerBLL.GetProductItemList(html);
+                    }
+                    if (result.State != ExecState.Success)
+                    {
+                        Console.WriteLine("{0}\t{1}", url, result.Message);
+                        exitCode = 1;
+                        continue;
+                    }
+                    bll.ProductList = (List<WholesalerProductItem>)result.ReturnValue ?? new List<WholesalerProductItem>();
+                    for (bll.ProductIndex = 0; bll.ProductIndex < bll.ProductList.Count; bll.ProductIndex++)
+                    {
+                        WholesalerProductItem item = bll.ProductList[bll.ProductIndex];
+                        item.Domain = host;
+                        int firstRow = bll.Position;
+                        result = WebBLL.GetHTML("http://" + item.ProductLink, HttpAcceptEnum.Html);
+                        if (result.State == ExecState.Success)
+                        {
+                            result = WholesalerBLL.GetOneProduct((string)result.ReturnValue, ref item);
+                        }
+                        if (result.State == ExecState.Success)
+                        {
+                            result = bll.SaveItem(item);
+                        }
+                        if (result.State != ExecState.Success)
+                        {
+                            Console.WriteLine("{0}\t{1}", item.ProductLink, result.Message);
+                            exitCode = 1;
+                            continue;
+                        }
+                        Console.WriteLine("{0}\t{1}", item.ProductTitle, bll.Position - firstRow);
+                    }
                 }
             }
             return exitCode;
