@@ -41,10 +41,10 @@ namespace AlibabaApp
         private static void PrintUsage()
         {
             Console.WriteLine("用法: AlibabaApp <命令> [参数]");
-            Console.WriteLine("  rank <workbook.xlsx>                        填写关键词表的排名列（全站或橱窗模式）");
-            Console.WriteLine("  insiterank <cookie> <csrf token> <keyword>…  查询已登录卖家的关键词排名");
-            Console.WriteLine("  visitors <page.html>…                       读取保存的\"我的访客\"页面的页码和搜索词");
-            Console.WriteLine("  wholesaler <workbook.xlsx> <shop host>…     导出店铺批发产品及其关键词");
+            Console.WriteLine("  rank <workbook.xlsx>                          填写关键词表的排名列（全站或橱窗模式）");
+            Console.WriteLine("  insiterank <cookie> <csrf token> <keyword>…   查询已登录卖家的关键词排名");
+            Console.WriteLine("  visitors <page.html>…                         读取保存的\"我的访客\"页面的页码和搜索词");
+            Console.WriteLine("  wholesaler <workbook.xlsx> <shop host>…       导出店铺批发产品及其关键词");
         }
 
         /// <summary>
