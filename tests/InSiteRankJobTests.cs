@@ -8,6 +8,7 @@ namespace AlibabaApp.Tests
     {
         /// <summary>
         /// "omega fan" matches 1,236 products; the seller's best-placed one is the 1,235th.
+        /// "r&d kit" matches only the seller's kit, whose title holds an ampersand.
         /// </summary>
         public static IEnumerable<string> Catalog()
         {
@@ -17,6 +18,7 @@ namespace AlibabaApp.Tests
             }
             yield return "seller\t7001\tOmega Fan Seller Pro\t\t";
             yield return "seller\t7002\tOmega Fan Seller Lite\t\t";
+            yield return "seller\t7003\tR&D Kit Seller\t\t";
         }
 
         [Fact]
@@ -25,8 +27,8 @@ namespace AlibabaApp.Tests
             Site.Start();
             string output;
 
-            Assert.Equal(0, Cli.Run(out output, "insiterank", "shop=seller; ctoken=abc", "abc", "omega fan", "zeta lamp"));
-            Assert.Equal("omega fan\t1235\tOmega Fan Seller Pro\nzeta lamp\t/\t/\n", output);
+            Assert.Equal(0, Cli.Run(out output, "insiterank", "shop=seller; ctoken=abc", "abc", "omega fan", "zeta lamp", "r&d kit"));
+            Assert.Equal("omega fan\t1235\tOmega Fan Seller Pro\nzeta lamp\t/\t/\nr&d kit\t1\tR&D Kit Seller\n", output);
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using AlibabaApp.Model;
 using AlibabaRankApp.Model;
 using System;
+using System.Net;
 using System.Text.RegularExpressions;
 
 namespace AlibabaApp.Bll
@@ -14,7 +15,7 @@ namespace AlibabaApp.Bll
             try
             {
                 String url = "http://hz-productposting.alibaba.com/product/ranksearch/rankSearch.htm";
-                string postData = String.Format("_csrf_token_={0}&queryString={1}", GlobalBLL.LoginCookie.CToken, keyword);
+                string postData = String.Format("_csrf_token_={0}&queryString={1}", GlobalBLL.LoginCookie.CToken, WebUtility.UrlEncode(keyword));
                 String referer = "http://hz-productposting.alibaba.com/product/ranksearch/rankSearch.htm";
 
                 ret = WebBLL.GetPostHTML(url, HttpAcceptEnum.Html, postData, referer);
@@ -66,7 +67,7 @@ namespace AlibabaApp.Bll
                     // taken as the title and the anchor right after it as the rank.
                     if (!value.Contains("<img"))
                     {
-                        rank_title = value;
+                        rank_title = WebUtility.HtmlDecode(value);
                         // A title in the last anchor has no rank after it, so this fails instead
                         // of reading past the end of the matches.
                         if (i == grids.Count - 1)
