@@ -5,6 +5,7 @@ using OfficeOpenXml.Style;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
 using System.Security.Cryptography;
 using System.Text.RegularExpressions;
 
@@ -372,7 +373,7 @@ namespace AlibabaRankApp.BLL
         public static string GetURL_Search(string keyword)
         {
             // Spaces become "+" in this query-string form of the address.
-            return string.Format(@"http://www.alibaba.com/trade/search?fsb=y&IndexArea=product_en&CatId=&SearchText={0}", keyword.Replace(" ", "+"));
+            return string.Format(@"http://www.alibaba.com/trade/search?fsb=y&IndexArea=product_en&CatId=&SearchText={0}", WebUtility.UrlEncode(keyword));
         }
 
         /// <summary>
@@ -385,7 +386,7 @@ namespace AlibabaRankApp.BLL
         {
             // Spaces become "_" in this page-numbered address form. For example, "led light" on
             // page 3 gives ".../F0/led_light/3.html".
-            return string.Format(@"http://www.alibaba.com/products/F0/{0}/{1}.html", keyword.Replace(" ", "_"), pageNo);
+            return string.Format(@"http://www.alibaba.com/products/F0/{0}/{1}.html", WebUtility.UrlEncode(keyword.Replace(" ", "_")), pageNo);
         }
 
         /// <summary>
@@ -418,7 +419,7 @@ namespace AlibabaRankApp.BLL
                     Match match = Regex.Match(item_html, @"class=""title""(?<CONTENT>[\s\S]*?)</h2>");
                     string ContentCode = match.Groups["CONTENT"].Value;
                     match = Regex.Match(ContentCode, @"title=""(?<TITLE>[\s\S]*?)""");
-                    item.Title = match.Groups["TITLE"].Value;
+                    item.Title = WebUtility.HtmlDecode(match.Groups["TITLE"].Value);
                     match = Regex.Match(item_html, @"href=""//(?<DOMAIN>[\S]*?).en.alibaba.com");
                     // If the domain pattern does not match, the result is "//.en.alibaba.com"
                     // rather than an empty string.
