@@ -44,12 +44,12 @@ namespace AlibabaApp.Bll
                 // A no-match page still counts as success, with "/" as both rank and title.
                 if (value.Contains("无匹配结果"))
                 {
-                    InSiteRankModel model1 = new InSiteRankModel();
-                    model1.Keyword = keyword;
-                    model1.Rank = "/";
-                    model1.RankTitle = "/";
+                    InSiteRankModel noMatchModel = new InSiteRankModel();
+                    noMatchModel.Keyword = keyword;
+                    noMatchModel.Rank = "/";
+                    noMatchModel.RankTitle = "/";
 
-                    ret.ReturnValue = model1;
+                    ret.ReturnValue = noMatchModel;
 
                     return ret.SetValue(ExecState.Success, "", "");
                 }

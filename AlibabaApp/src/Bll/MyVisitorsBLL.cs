@@ -132,11 +132,11 @@ namespace AlibabaApp.Bll
                         {
                             // Keywords are stored HTML-escaped inside data-text, so the "<div>"
                             // wrappers are matched in their "&lt;div&gt;" form.
-                            MatchCollection badWords = Regex.Matches(value, "&lt;div&gt;(?<word>[\\s\\S]*?)&lt;/div&gt;");
+                            MatchCollection wordMatches = Regex.Matches(value, "&lt;div&gt;(?<word>[\\s\\S]*?)&lt;/div&gt;");
 
-                            foreach (Match badWord in badWords)
+                            foreach (Match wordMatch in wordMatches)
                             {
-                                string word = badWord.Groups["word"].Value;
+                                string word = wordMatch.Groups["word"].Value;
                                 if (string.IsNullOrEmpty(word) == false)
                                 {
                                     // Words are trimmed but not unescaped or deduplicated, so

@@ -16,10 +16,10 @@ namespace AlibabaApp.Bll
     /// </summary>
     public class WholesalerBLL
     {
-        public WholesalerBLL(string filePath, List<string> _domainList)
+        public WholesalerBLL(string filePath, List<string> domainList)
         {
             this.ExcelFilePath = filePath;
-            this.DomainList = _domainList;
+            this.DomainList = domainList;
 
             this.State = WholesalerState.Ready;
             // Row 1 holds headers, so writing starts at row 2.
@@ -167,12 +167,12 @@ namespace AlibabaApp.Bll
         {
             ExecResult result = new ExecResult();
             //验证当前页面和页面链接一致
-            string productNo1 = productItem.ProductLink.Substring(productItem.ProductLink.LastIndexOf("/") + 1, productItem.ProductLink.LastIndexOf(".htm") - productItem.ProductLink.LastIndexOf("/") - 1);
-            if (!html.Contains(productNo1))
+            string productNo = productItem.ProductLink.Substring(productItem.ProductLink.LastIndexOf("/") + 1, productItem.ProductLink.LastIndexOf(".htm") - productItem.ProductLink.LastIndexOf("/") - 1);
+            if (!html.Contains(productNo))
             {
                 GlobalBLL.WriteLog("----------------");
                 GlobalBLL.WriteLog(html);
-                GlobalBLL.WriteLog(productNo1);
+                GlobalBLL.WriteLog(productNo);
                 return result.SetValue(ExecState.Failure, "PAGE_PARSE_ERROR", "当前页面和页面链接不匹配", "", "");
             }
 

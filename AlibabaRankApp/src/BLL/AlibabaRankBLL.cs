@@ -144,15 +144,15 @@ namespace AlibabaRankApp.BLL
                     // The three showcase columns must all be present or all be absent. One or two
                     // of them is reported as a header error. All three select Feature mode, and
                     // none selects WholeSite mode.
-                    int countIn = (headerPosition.ActualTitle > 0 ? 1 : 0) + (headerPosition.IsFeature > 0 ? 1 : 0) + (headerPosition.IsSameTitle > 0 ? 1 : 0);
-                    if (countIn > 0 && countIn <= 2)
+                    int featureColumnCount = (headerPosition.ActualTitle > 0 ? 1 : 0) + (headerPosition.IsFeature > 0 ? 1 : 0) + (headerPosition.IsSameTitle > 0 ? 1 : 0);
+                    if (featureColumnCount > 0 && featureColumnCount <= 2)
                     {
                         headerError = "[实际标题][是否橱窗产品][标题是否一致]";
                         return execResult.SetValue(ExecState.Failure, "HEADER_FORMAT_ERROR", headerError, "", "");
                     }
                     else
                     {
-                        if (countIn == 3)
+                        if (featureColumnCount == 3)
                             RankMode = RankMode.Feature;
                         else
                             RankMode = RankMode.WholeSite;
