@@ -109,8 +109,7 @@ namespace AlibabaApp.Bll
 
         public static string GetURL_WholesalerPage(string domain, int pageNo)
         {
-            string url = string.Format("{0}/productlist-{1}.html?isGallery=Y&scene=ws", domain, pageNo);
-            return url;
+            return string.Format("{0}/productlist-{1}.html?isGallery=Y&scene=ws", domain, pageNo);
         }
 
         /// <summary>
